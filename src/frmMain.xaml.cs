@@ -575,6 +575,16 @@ namespace Dominion
 			this.scrData.ScrollToVerticalOffset(offset * 94);
 		}
 
+		// カードがクリックされたら、その行のカード番号で Click を起こす
+		private void imgCard_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+		{
+			var bind = (clsCardBind)((FrameworkElement)sender).DataContext;
+			if (this.ClickEvent != null)
+			{
+				ClickEvent(bind.CardNo);
+			}
+		}
+
 		#endregion
 
 	}
