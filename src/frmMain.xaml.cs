@@ -573,6 +573,7 @@ namespace Dominion
 				offset = Math.Ceiling(offset) - 1;
 			}
 			this.scrData.ScrollToVerticalOffset(offset * 94);
+			e.Handled = true;	// ScrollViewer自身のスクロールで行がずれないようにする
 		}
 
 		// カードがクリックされたら、その行のカード番号で Click を起こす
