@@ -264,7 +264,7 @@ namespace Dominion
 			// follows the same rule.
 			if (isSet == false)
 			{
-				for (int i = 0, loopTo = viewSets.Count() - 1; i <= loopTo; i++)
+				for (int i = 0; i < viewSets.Length; i++)
 					viewSets[i] = true;
 			}
 
@@ -304,7 +304,7 @@ namespace Dominion
 			}
 			if (isSet == false)
 			{
-				for (int i = 0, loopTo1 = viewCoin.Count() - 1; i <= loopTo1; i++)
+				for (int i = 0; i < viewCoin.Length; i++)
 					viewCoin[i] = true;
 			}
 
@@ -320,7 +320,7 @@ namespace Dominion
 			}
 			if (isSet == false)
 			{
-				for (int i = 0, loopTo2 = viewPotion.Count() - 1; i <= loopTo2; i++)
+				for (int i = 0; i < viewPotion.Length; i++)
 					viewPotion[i] = true;
 			}
 
@@ -399,7 +399,7 @@ namespace Dominion
 			// Walks backward so that, when a heading row is reached, count holds the visible cards
 			// between it and the next heading. A heading with no visible card under it is hidden,
 			// and every heading is hidden when the headings toggle is on.
-			for (int i = this._bind.Count - 1; i >= 0; i -= 1)
+			for (int i = this._bind.Count - 1; i >= 0; i--)
 			{
 				if (this._bind[i].CardNo == clsCard.CardNo.None)
 				{
