@@ -60,7 +60,7 @@ namespace Dominion
 
 			// Starts with fan cards hidden, which also runs the first ViewData to set the
 			// visibilities and the count.
-			this.SetfanCard(false);
+			this.SetFanCard(false);
 		}
 
 		// サンプリングのボタンを初期化する
@@ -203,7 +203,7 @@ namespace Dominion
 		/// Fanカードを表示するか
 		/// </summary>
 		/// <param name="viewFan"></param>
-		private void SetfanCard(bool viewFan)
+		private void SetFanCard(bool viewFan)
 		{
 			this._isViewFan = viewFan;
 
@@ -423,7 +423,7 @@ namespace Dominion
 		private void btnFan_Click(object sender, RoutedEventArgs e)
 		{
 			var btn = sender as System.Windows.Controls.Primitives.ToggleButton;
-			this.SetfanCard((bool)btn.IsChecked);
+			this.SetFanCard((bool)btn.IsChecked);
 		}
 
 		private void btnMidasi_Click(object sender, RoutedEventArgs e)
