@@ -543,20 +543,7 @@ namespace Dominion
 		#region " Wインドウイベント "
 
 		public delegate void ClickEventHandler(clsCard.CardNo no);
-		private ClickEventHandler ClickEvent;
-		public event ClickEventHandler Click
-		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-			add
-			{
-				this.ClickEvent = (ClickEventHandler)System.Delegate.Combine(this.ClickEvent, value);
-			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-			remove
-			{
-				this.ClickEvent = (ClickEventHandler)System.Delegate.Remove(this.ClickEvent, value);
-			}
-		}
+		public event ClickEventHandler Click;
 
 		private void frmMain_PreviewMouseWheel(object sender, MouseWheelEventArgs e)
 		{
@@ -580,9 +567,9 @@ namespace Dominion
 		private void imgCard_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
 		{
 			var bind = (clsCardBind)((FrameworkElement)sender).DataContext;
-			if (this.ClickEvent != null)
+			if (this.Click != null)
 			{
-				ClickEvent(bind.CardNo);
+				this.Click(bind.CardNo);
 			}
 		}
 
