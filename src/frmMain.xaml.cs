@@ -540,7 +540,7 @@ namespace Dominion
 
 		#endregion
 
-		#region " Wインドウイベント "
+		#region " ウインドウイベント "
 
 		public delegate void ClickEventHandler(clsCard.CardNo no);
 		public event ClickEventHandler Click;
