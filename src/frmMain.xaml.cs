@@ -1,15 +1,8 @@
 using System;	// Etc
 using System.Collections.Generic;	// ジェネリック コレクションを使う
-using System.Linq;	// Linq使用
 using System.Windows;	// Window
-using System.Windows.Controls;	// ThumbButton
-using System.Windows.Documents;	// FixedPage
 using System.Windows.Input;	// Input
-using System.Windows.Media;	// VisualTreeHelper
-using System.Windows.Media.Imaging;	// Icon
-using System.Windows.Navigation;	// Navigation
-using Microsoft.VisualBasic.CompilerServices;	// Operators
-using Microsoft.VisualBasic;	// Interaction
+using Microsoft.VisualBasic.CompilerServices;	// Conversions
 
 namespace Dominion
 {
